@@ -35,6 +35,17 @@ public class Moves : MonoBehaviour
     [SerializeField]
     public AudioSource Mizu_BGM;
 
+    //アイテム選択（アイコンを押したらそのアイテムだけ選択して枠を出す）
+    public void ItemSelect(int number)
+    {
+        GameObject[] waku = { Waku1, Waku2, Waku3, Waku4, Waku5, Waku6, Waku7, Waku8, Waku9, Waku10 };
+        for (int i = 1; i <= 10; i++)
+        {
+            SingletonMonoBehaviour<FlagManager>.Instance.flags[10 + i] = i == number;
+            waku[i - 1].SetActive(i == number);
+        }
+    }
+
     //BGM再生
     public void BgmPlay() {
         Mizu_BGM.Play();

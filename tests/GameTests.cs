@@ -61,4 +61,41 @@ public class GameTests
         Assert.Equal("unknown: Moves has no button Idou99\n", s.Run("Moves.Idou99"));
         Assert.Equal("unknown: no script Mooves in the scene\n", s.Run("Mooves.Idou05no30"));
     }
+
+    [Fact]
+    public void SelectingAnItemClearsTheOtherSelection()
+    {
+        s.moves.ItemSelect(1);
+        Assert.True(Flags[11] && s.waku[0].activeSelf);
+
+        s.moves.ItemSelect(2);
+
+        Assert.Equal(new[] { 12 }, Enumerable.Range(11, 10).Where(i => Flags[i]));
+        Assert.Equal(new[] { "Waku2" }, s.waku.Where(w => w.activeSelf).Select(w => w.name));
+    }
+
+    [Fact]
+    public void UsingAnItemNeedsItSelectedAndUsesItUp()
+    {
+        s.moves.Item1get1no30();
+        Frame();
+        s.moves.Item1use1no30();
+        Assert.False(Flags[21] || Flags[123]);
+
+        s.moves.ItemSelect(1);
+        s.moves.Item1use1no30();
+        Assert.True(s.inventory[0].activeSelf);
+        Frame();
+
+        Assert.True(Flags[21] && Flags[123]);
+        Assert.False(Flags[11] || s.waku[0].activeSelf || s.inventory[0].activeSelf);
+        Assert.Equal(new[] { 1, 4 }, Sounds);
+
+        s.moves.ItemSelect(6);
+        Flags[83] = true;
+        s.moves.Item6use1no10();
+        Assert.True(Flags[9] && Flags[86]);
+        Assert.Equal(62500, ItemView);
+        Assert.Equal(-55000, Room);
+    }
 }
