@@ -74,6 +74,7 @@ namespace UnityEngine
             {
                 // A RectTransform takes the place of the plain Transform.
                 components.Remove(transform);
+                PlayerLoop.components.Remove(transform);
                 transform = t;
             }
             components.Add(component);
