@@ -87,7 +87,8 @@ public class GameScene
         s.adUnity = Script<AdUnity>();
         s.moveEnd = Script<MoveEnd>();
         s.moveEnd.Cover1 = new GameObject("Cover1");
-        s.moveEnd.NetworkWindow = Objects("NetworkWindow", "", false)[0];
+        s.moveEnd.NetworkWindow = new GameObject("NetworkWindow");
+        s.moveEnd.NetworkWindow.SetActive(false);
         // The first frame has run before a player can tap anything.
         PlayerLoop.Step(FrameSeconds);
         return s;
@@ -133,12 +134,12 @@ public class GameScene
     string Tap(string[] words)
     {
         string[] name = words[0].Split('.');
-        Type type = name.Length == 2 ? typeof(Moves).Assembly.GetType(name[0]) : null;
-        Object script = type != null && typeof(MonoBehaviour).IsAssignableFrom(type) ? Object.FindObjectOfType(type) : null;
         if (name.Length != 2)
         {
             return "unknown command: " + string.Join(" ", words);
         }
+        Type type = typeof(Moves).Assembly.GetType(name[0]);
+        Object script = type != null && typeof(MonoBehaviour).IsAssignableFrom(type) ? Object.FindObjectOfType(type) : null;
         if (script == null)
         {
             return "unknown: no script " + name[0] + " in the scene";
