@@ -26,6 +26,11 @@ public class AdmobHeader : MonoBehaviour
     {
         string adUnitId = Android_Banner; // for リリース
         // 広告ビューの作成
+        // シーンを読み直したときは、前の広告ビューを破棄
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Top);
         // 一般的なリクエストの作成
         AdRequest request = new AdRequest.Builder().Build();

@@ -1,7 +1,7 @@
 /*
  * Loads an interstitial when the opening screen wakes and tries to show it eight seconds later.
- * When the ad is closed, the nowload object is destroyed. If the ad has not loaded by then,
- * nothing is shown and nowload stays.
+ * When the ad is closed, the nowload object is destroyed in the next frame, on the main thread.
+ * If the ad has not loaded by then, nothing is shown and nowload stays.
  */
 using System;
 using UnityEngine;
@@ -65,11 +65,17 @@ public class AdmobOP : MonoBehaviour
     }
     void HandleAdClosed(object sender, EventArgs e)
     {
-        // 更新してフラグ立てる
+        // 更新してフラグ立てる（広告のスレッドから呼ばれるので、nowload は Update で消す）
         is_close_interstitial = true;
+    }
 
+    void Update()
+    {
         // ゲームオーバー処理を実行
-        Destroy(nowload);
+        if (is_close_interstitial && nowload != null)
+        {
+            Destroy(nowload);
+        }
     }
 
 

@@ -1,9 +1,10 @@
 /*
  * Stand-in for the Google Mobile Ads SDK (GoogleMobileAds.Api). No ad is fetched: a banner is only
  * visible or not, and an interstitial loads at once and, since nothing is shown, closes as soon as
- * it is shown.
+ * it is shown. As with the plugin, the close event is raised on the plugin's own thread.
  */
 using System;
+using System.Threading;
 
 namespace GoogleMobileAds.Api
 {
@@ -54,6 +55,11 @@ namespace GoogleMobileAds.Api
         {
             visible = false;
         }
+
+        public void Destroy()
+        {
+            visible = false;
+        }
     }
 
     public class InterstitialAd
@@ -83,7 +89,20 @@ namespace GoogleMobileAds.Api
         {
             shown++;
             loaded = false;
-            OnAdClosed?.Invoke(this, EventArgs.Empty);
+            // An exception in a handler is only written out, as the plugin's thread would log it.
+            Thread closing = new Thread(() =>
+            {
+                try
+                {
+                    OnAdClosed?.Invoke(this, EventArgs.Empty);
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine(e.Message);
+                }
+            });
+            closing.Start();
+            closing.Join();
         }
 
         public void Destroy()

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 
 namespace UnityEngine
 {
@@ -212,6 +213,8 @@ namespace UnityEngine
 
         public static double time { get; private set; }
 
+        static Thread mainThread;
+
         // A new, empty world: every object of the last one destroyed, the clock and the platform as at start.
         public static void Reset()
         {
@@ -220,6 +223,7 @@ namespace UnityEngine
             invokes.Clear();
             destroys.Clear();
             time = 0;
+            mainThread = Thread.CurrentThread;
             Input.Reset();
             Application.platform = RuntimePlatform.Android;
             Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
@@ -272,8 +276,13 @@ namespace UnityEngine
             }
         }
 
+        // As in Unity, Destroy is refused off the main thread, the one that built the world.
         internal static void DestroyAfter(Object target, float t)
         {
+            if (Thread.CurrentThread != mainThread)
+            {
+                throw new InvalidOperationException("Destroy can only be called from the main thread.");
+            }
             destroys.Add((time + t, target));
         }
 
