@@ -24,13 +24,13 @@ public class AdmobFooter : MonoBehaviour
     private void RequestBanner1()
     {
         string adUnitId = Android_Banner2; // for リリース
-        // 広告ビューの作成
-
         // シーンを読み直したときは、前の広告ビューを破棄
         if (bannerView != null)
         {
             bannerView.Destroy();
         }
+        // 広告ビューの作成
+
         bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Bottom);
         // 一般的なリクエストの作成
         AdRequest request = new AdRequest.Builder().Build();

@@ -25,12 +25,12 @@ public class AdmobHeader : MonoBehaviour
     private void RequestBanner0()
     {
         string adUnitId = Android_Banner; // for リリース
-        // 広告ビューの作成
         // シーンを読み直したときは、前の広告ビューを破棄
         if (bannerView != null)
         {
             bannerView.Destroy();
         }
+        // 広告ビューの作成
         bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Top);
         // 一般的なリクエストの作成
         AdRequest request = new AdRequest.Builder().Build();

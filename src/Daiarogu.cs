@@ -30,13 +30,13 @@ public class Daiarogu : MonoBehaviour
     private void RequestBanner5()
     {
         string adUnitId = Android_Banner; // for リリース
-        // 広告ビューの作成
-
         // シーンを読み直したときは、前の広告ビューを破棄
         if (bannerView != null)
         {
             bannerView.Destroy();
         }
+        // 広告ビューの作成
+
         bannerView = new BannerView(adUnitId, AdSize.MediumRectangle, AdPosition.Bottom);
         // 一般的なリクエストの作成
         AdRequest request = new AdRequest.Builder().Build();
