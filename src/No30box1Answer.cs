@@ -36,11 +36,11 @@ public class No30box1Answer : MonoBehaviour
     void Start()
     {
         //全部が０
-        buttonNumber[NUMBER0] = 0;
+        buttonNumber[NUMBER0] = NUMBER0;
         // The indices start at 0, but no sprite is set here, so the images match the indices only
         // if each button starts on boxPicture[0].
-        buttonNumber[NUMBER1] = 0;
-        buttonNumber[NUMBER2] = 0;
+        buttonNumber[NUMBER1] = NUMBER0;
+        buttonNumber[NUMBER2] = NUMBER0;
     }
 
     // 毎フレーム	

@@ -38,9 +38,9 @@ public class No30box2Answer : MonoBehaviour
     void Start()
     {
         //全部が０
-        buttonNumber[NUMBER0] = 0;
-        buttonNumber[NUMBER1] = 0;
-        buttonNumber[NUMBER2] = 0;
+        buttonNumber[NUMBER0] = NUMBER0;
+        buttonNumber[NUMBER1] = NUMBER0;
+        buttonNumber[NUMBER2] = NUMBER0;
     }
 
     // 毎フレーム	
